@@ -4,14 +4,76 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using 养老管理系统.DAL;
-using Maticsoft.DBUtility;
-using Model;
-using IrisSkin;
-using 养老管理系统.SX;
 namespace 养老管理系统
 {
     public partial class gafferfrom : Form
     {
+        jiedai jd = new jiedai();
+        laorenguanli lr = new laorenguanli();
+
+        /// <summary>
+        /// The main window starts with no tab page; each page appears when its menu item or
+        /// shortcut opens it (dakai).
+        /// </summary>
+        public gafferfrom()
+        {
+            InitializeComponent();
+            tabControl1.TabPages.Clear();
+        }
+
+        /// <summary>
+        /// Adds the page when it is not open yet, and selects it.
+        /// </summary>
+        private void dakai(TabPage tp)
+        {
+            if (!tabControl1.TabPages.Contains(tp))
+            {
+                tabControl1.TabPages.Add(tp);
+            }
+            tabControl1.SelectedTab = tp;
+        }
+
+        private static DataGridViewTextBoxColumn lie(string name, string sx, string bt)
+        {
+            DataGridViewTextBoxColumn c = new DataGridViewTextBoxColumn();
+            c.Name = name;
+            c.DataPropertyName = sx;
+            c.HeaderText = bt;
+            return c;
+        }
+
+        /// <summary>
+        /// The columns of getlaorenxinxi for a resident grid; the first three (id, htbh, xm) take
+        /// the names that each grid's code looks up.
+        /// </summary>
+        private static DataGridViewColumn[] laorenlie(string id, string htbh, string xm)
+        {
+            return new DataGridViewColumn[] { lie(id, "id", "编号"), lie(htbh, "htbh", "合同编号"), lie(xm, "xm", "姓名"), lie("xb", "xb", "性别"), lie("sr", "sr", "出生日期"),
+                lie("Column48", "rzzt", "状态"), lie("hljb", "hljb", "护理级别"), lie("uxm", "uxm", "护理员"), lie("Column47", "yfy", "月费用"), lie("yjze", "yjze", "押金"),
+                lie("xjye", "xjye", "现金余额"), lie("Column50", "lymc", "楼宇"), lie("Column51", "szlc", "楼层"), lie("Column52", "fjbh", "房间"), lie("Column53", "cwbh", "床位"),
+                lie("chuangweiid", "cwid", "床位ID"), lie("mjqd", "mjqd", "媒介渠道"), lie("szzh", "szzh", "身份证号"), lie("rzrq", "rzrq", "入住日期"), lie("bz", "bz", "备注") };
+        }
+
+        private void 接待管理ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            dakai(tabPage10);
+            jiedaishuju();
+        }
+        /// <summary>
+        /// 获取接待信息
+        /// </summary>
+        public void jiedaishuju()
+        {
+            dataGridView1.DataSource = jd.getjiedai().Tables[0];
+        }
+
+        private void button12_Click(object sender, EventArgs e)
+        {
+            addjiedai aj = new addjiedai();
+            aj.ShowDialog(this);
+            jiedaishuju();
+        }
+
         private void button10_Click(object sender, EventArgs e)
         {
             // The dialog opens only when jd.pdshifou accepts the selected ID. Any other result

@@ -1,0 +1,24 @@
+using System.Data.SqlClient;
+
+namespace 养老管理系统.DAL
+{
+    /// <summary>
+    /// Data access for the staff and operators (users).
+    /// </summary>
+    class yonghu
+    {
+        /// <summary>
+        /// True when a user has that name and password.
+        /// </summary>
+        public bool denglu(string xm, string mm)
+        {
+            string cons = "select count(*) from users where xm=@xm and mm=@mm";
+            SqlCommand cm = new SqlCommand(cons, DBHlep.Con());
+            cm.Parameters.AddWithValue("@xm", xm ?? "");
+            cm.Parameters.AddWithValue("@mm", mm ?? "");
+            int n = System.Convert.ToInt32(cm.ExecuteScalar());
+            DBHlep.con.Close();
+            return n > 0;
+        }
+    }
+}

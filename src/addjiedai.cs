@@ -1,0 +1,15 @@
+using System;
+using System.Windows.Forms;
+using 养老管理系统.DAL;
+
+namespace 养老管理系统
+{
+    public partial class addjiedai : Form
+    {
+        public string cwid;
+        public addjiedai()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+using System.Windows.Forms;
+using 养老管理系统.DAL;
+
+namespace 养老管理系统
+{
+    public partial class tuikuanjiesuan : Form
+    {
+        public string htbh;
+        public tuikuanjiesuan()
+        {
+            InitializeComponent();
+        }
+    }
+}
