@@ -24,9 +24,10 @@ namespace tests
         public Db()
         {
             string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../.."));
-            string file = Path.Combine(Path.GetTempPath(), "yanglao-tests.db");
+            string port = new SqlConnectionStringBuilder(ConfigurationManager.ConnectionStrings["yanglao"].ConnectionString).DataSource.Split(',')[1];
+            string file = Path.Combine(Path.GetTempPath(), "yanglao-tests-" + port + ".db");
             File.Delete(file);
-            ProcessStartInfo si = new ProcessStartInfo("dotnet", "\"" + root + "/stubs/sqlserver/bin/Debug/net10.0/sqlserver.dll\" 14331 \"" + file + "\" \"" + root + "/db/schema.sql\"");
+            ProcessStartInfo si = new ProcessStartInfo("dotnet", "\"" + root + "/stubs/sqlserver/bin/Debug/net10.0/sqlserver.dll\" " + port + " \"" + file + "\" \"" + root + "/db/schema.sql\"");
             si.UseShellExecute = false;
             si.RedirectStandardOutput = true;
             p = Process.Start(si);

@@ -1,3 +1,4 @@
+using System.Data;
 using System.Data.SqlClient;
 
 namespace 养老管理系统.DAL
@@ -19,6 +20,18 @@ namespace 养老管理系统.DAL
             int n = System.Convert.ToInt32(cm.ExecuteScalar());
             DBHlep.con.Close();
             return n > 0;
+        }
+        /// <summary>
+        /// The users (id, xm): operators and carers.
+        /// </summary>
+        public DataSet getyonghu()
+        {
+            string cons = "select id,xm from users";
+            SqlDataAdapter da = new SqlDataAdapter(cons, DBHlep.Con());
+            DataSet ds = new DataSet();
+            da.Fill(ds);
+            DBHlep.con.Close();
+            return ds;
         }
     }
 }

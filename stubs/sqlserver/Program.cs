@@ -223,9 +223,8 @@ static class Program
             w.Write((byte)0x79); w.Write(0); // RETURNSTATUS 0
             Done(w, 0xFE, failed ? (ushort)0x02 : (ushort)0, 0, 0);
         }
-        else if (failed) { }
-        else if (lastDone < 0) Done(w, 0xFD, 0, 0, 0);
-        else ((MemoryStream)w.BaseStream).GetBuffer()[lastDone] &= 0xFE; // the batch's last DONE: no "more"
+        else if (!failed && lastDone < 0) Done(w, 0xFD, 0, 0, 0);
+        else if (!failed) ((MemoryStream)w.BaseStream).GetBuffer()[lastDone] &= 0xFE; // the batch's last DONE: no "more"
     }
 
     static object ReadValue(BinaryReader r)
@@ -351,8 +350,9 @@ static class Program
             return Done(w, doneToken, (ushort)(dml ? 0x11 : 0x01), 0, dml ? r.RecordsAffected : 0);
         }
         int cols = r.FieldCount;
-        var decl = new string[cols];
-        for (int i = 0; i < cols; i++) decl[i] = r.GetDataTypeName(i);
+        var decl = new string[cols]; // null for an expression, which has no declared type
+        var schema = r.GetSchemaTable();
+        for (int i = 0; i < cols; i++) decl[i] = schema.Rows[i]["IsExpression"] is true ? null : r.GetDataTypeName(i);
         var rows = new List<object[]>();
         while (r.Read())
         {
@@ -385,12 +385,10 @@ static class Program
         return Done(w, doneToken, 0x11, 0xC1, rows.Count);
     }
 
-    // Column type from SQLite's declared type; Microsoft.Data.Sqlite names the storage class in
-    // upper case instead when there is none (an expression), and then the first value decides.
+    // Column type from SQLite's declared type, or for an expression from its first non-null value.
     static char Kind(string decl, object first)
     {
-        if (decl is "INTEGER" or "REAL" or "TEXT" or "BLOB" or "")
-            return first is long ? 'I' : first is double ? 'f' : 's';
+        if (decl == null) return first is long ? 'I' : first is double ? 'f' : 's';
         decl = decl.ToLowerInvariant();
         if (decl.Contains("int")) return 'i';
         if (Regex.IsMatch(decl, "float|real|money|decimal|numeric")) return 'f';
