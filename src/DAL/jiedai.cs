@@ -58,5 +58,32 @@ namespace 养老管理系统.DAL
             DBHlep.con.Close();
             return sfrz != null && sfrz.ToString() != "是";
         }
+        /// <summary>
+        /// Records one enquiry.
+        /// </summary>
+        public int addzixun(gaffer_zixun zx)
+        {
+            string cons = "insert into [gaffer-zixun](lrxm,xb,nl,zlqk,zxrxm,gx,lxdh,lxdz,mjqd,zxyx,jdsj,bz,czy,sfrz,czsj,bid) values(@lrxm,@xb,@nl,@zlqk,@zxrxm,@gx,@lxdh,@lxdz,@mjqd,@zxyx,@jdsj,@bz,@czy,@sfrz,@czsj,@bid)";
+            SqlCommand cm = new SqlCommand(cons, DBHlep.Con());
+            cm.Parameters.AddWithValue("@lrxm", zx.lrxm);
+            cm.Parameters.AddWithValue("@xb", zx.xb);
+            cm.Parameters.AddWithValue("@nl", zx.nl);
+            cm.Parameters.AddWithValue("@zlqk", zx.zlqk);
+            cm.Parameters.AddWithValue("@zxrxm", zx.zxrxm);
+            cm.Parameters.AddWithValue("@gx", zx.gx);
+            cm.Parameters.AddWithValue("@lxdh", zx.lxdh);
+            cm.Parameters.AddWithValue("@lxdz", zx.lxdz);
+            cm.Parameters.AddWithValue("@mjqd", zx.mjqd);
+            cm.Parameters.AddWithValue("@zxyx", zx.zxyx);
+            cm.Parameters.AddWithValue("@jdsj", zx.jdsj);
+            cm.Parameters.AddWithValue("@bz", zx.bz);
+            cm.Parameters.AddWithValue("@czy", zx.czy);
+            cm.Parameters.AddWithValue("@sfrz", zx.sfrz);
+            cm.Parameters.AddWithValue("@czsj", zx.czsj);
+            cm.Parameters.AddWithValue("@bid", zx.bid);
+            int res = cm.ExecuteNonQuery();
+            DBHlep.con.Close();
+            return res;
+        }
     }
 }
