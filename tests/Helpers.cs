@@ -69,8 +69,9 @@ namespace tests
 
         /// <summary>
         /// Runs open, then answers each modal window that opens while it runs: a message box is
-        /// recorded and answered with its first button (Yes where it asks), any other window is handed to the
-        /// next act (which may work it and close it) and closed. Returns the messages shown.
+        /// recorded and answered with Yes/OK, any other window is handed to the next act (which may
+        /// work it and close it) and closed. A window that an act opens needs a T.Modal of its own
+        /// inside the act. Returns the messages shown.
         /// </summary>
         public static List<string> Modal(Action open, params Action<Form>[] acts)
         {
