@@ -9,6 +9,13 @@ namespace 养老管理系统
         public caozuoyuan()
         {
             InitializeComponent();
+            dataGridView1.DataSource = new yonghu().getyonghu().Tables[0];
+        }
+
+        private void button1_Click(object sender, EventArgs e)
+        {
+            new addyuangong().ShowDialog(this);
+            dataGridView1.DataSource = new yonghu().getyonghu().Tables[0];
         }
     }
 }

@@ -167,5 +167,64 @@ namespace 养老管理系统.DAL
             int i = gd.ExecuteNonQuery();
             return i;
         }
+
+        public int addlou(string lymc, int lcs)
+        {
+            string 命令 = "insert into Buildings(lymc,lcs) values(@lymc,@lcs)";
+            SqlCommand gd = new SqlCommand(命令, DBHlep.Con());
+            gd.Parameters.AddWithValue("@lymc", lymc);
+            gd.Parameters.AddWithValue("@lcs", lcs);
+            int i = gd.ExecuteNonQuery();
+            DBHlep.con.Close();
+            return i;
+        }
+
+        /// <summary>
+        /// fj: building and room no.
+        /// </summary>
+        public DataSet getfangjian()
+        {
+            string 命令 = "select r.id,bl.lymc+' '+r.fjbh as fj,r.szlc,d.mc,r.cx from rooms as r join Buildings as bl on r.bid=bl.id left join [data-nr] as d on d.id=r.fjlx";
+            SqlDataAdapter pc = new SqlDataAdapter(命令, DBHlep.Con());
+            DataSet ds = new DataSet();
+            pc.Fill(ds);
+            DBHlep.con.Close();
+            return ds;
+        }
+
+        public int addfangjian(string bid, int szlc, string fjbh, string fjlx, string cx)
+        {
+            string 命令 = "insert into rooms(bid,szlc,fjbh,fjlx,cx) values(@bid,@szlc,@fjbh,@fjlx,@cx)";
+            SqlCommand gd = new SqlCommand(命令, DBHlep.Con());
+            gd.Parameters.AddWithValue("@bid", bid);
+            gd.Parameters.AddWithValue("@szlc", szlc);
+            gd.Parameters.AddWithValue("@fjbh", fjbh);
+            gd.Parameters.AddWithValue("@fjlx", fjlx);
+            gd.Parameters.AddWithValue("@cx", cx);
+            int i = gd.ExecuteNonQuery();
+            DBHlep.con.Close();
+            return i;
+        }
+
+        public DataSet getchuang()
+        {
+            string 命令 = "select b.id,bl.lymc+' '+r.fjbh as fj,b.cwbh,b.dqzt from beds as b join rooms as r on b.rid=r.id join Buildings as bl on r.bid=bl.id";
+            SqlDataAdapter pc = new SqlDataAdapter(命令, DBHlep.Con());
+            DataSet ds = new DataSet();
+            pc.Fill(ds);
+            DBHlep.con.Close();
+            return ds;
+        }
+
+        public int addchuang(string rid, string cwbh)
+        {
+            string 命令 = "insert into beds(rid,cwbh,dqzt) values(@rid,@cwbh,'空闲')";
+            SqlCommand gd = new SqlCommand(命令, DBHlep.Con());
+            gd.Parameters.AddWithValue("@rid", rid);
+            gd.Parameters.AddWithValue("@cwbh", cwbh);
+            int i = gd.ExecuteNonQuery();
+            DBHlep.con.Close();
+            return i;
+        }
     }
 }

@@ -58,5 +58,16 @@ namespace 养老管理系统.DAL
             DBHlep.con.Close();
             return sfrz != null && sfrz.ToString() != "是";
         }
+
+        public int addshuju(string lx, string mc)
+        {
+            string cons = "insert into [data-nr](lx,mc) values(@lx,@mc)";
+            SqlCommand cm = new SqlCommand(cons, DBHlep.Con());
+            cm.Parameters.AddWithValue("@lx", lx);
+            cm.Parameters.AddWithValue("@mc", mc);
+            int res = cm.ExecuteNonQuery();
+            DBHlep.con.Close();
+            return res;
+        }
     }
 }

@@ -33,5 +33,16 @@ namespace 养老管理系统.DAL
             DBHlep.con.Close();
             return ds;
         }
+
+        public int addyonghu(string xm, string mm)
+        {
+            string cons = "insert into users(xm,mm) values(@xm,@mm)";
+            SqlCommand cm = new SqlCommand(cons, DBHlep.Con());
+            cm.Parameters.AddWithValue("@xm", xm);
+            cm.Parameters.AddWithValue("@mm", mm);
+            int res = cm.ExecuteNonQuery();
+            DBHlep.con.Close();
+            return res;
+        }
     }
 }
