@@ -1,26 +1,22 @@
+using System.Drawing;
+using System.Windows.Forms;
+
 namespace 养老管理系统
 {
     partial class kucungl
     {
-        private System.ComponentModel.IContainer components = null;
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
         private void InitializeComponent()
         {
-            this.SuspendLayout();
-            this.ClientSize = new System.Drawing.Size(400, 300);
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.dataGridView1 = new DataGridView();
+            this.dataGridView1.Dock = DockStyle.Fill;
+            this.dataGridView1.ReadOnly = true;
+            this.dataGridView1.AllowUserToAddRows = false;
+            this.ClientSize = new Size(360, 250);
+            this.Controls.Add(this.dataGridView1);
+            this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "库存管理";
-            this.ResumeLayout(false);
         }
 
+        private DataGridView dataGridView1;
     }
 }

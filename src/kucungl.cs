@@ -1,4 +1,3 @@
-using System;
 using System.Windows.Forms;
 using 养老管理系统.DAL;
 
@@ -9,6 +8,7 @@ namespace 养老管理系统
         public kucungl()
         {
             InitializeComponent();
+            dataGridView1.DataSource = new kucun().getkucun().Tables[0];
         }
     }
 }
