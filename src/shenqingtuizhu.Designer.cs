@@ -1,3 +1,5 @@
+using System.Windows.Forms;
+
 namespace 养老管理系统
 {
     partial class shenqingtuizhu
@@ -15,18 +17,28 @@ namespace 养老管理系统
 
         private void InitializeComponent()
         {
-            this.textBox1 = new System.Windows.Forms.TextBox();
-            this.textBox2 = new System.Windows.Forms.TextBox();
+            this.textBox1 = new TextBox();
+            this.textBox2 = new TextBox();
+            this.dateTimePicker1 = new DateTimePicker();
+            this.textBox3 = new TextBox();
+            this.button1 = new Button();
             this.SuspendLayout();
-            this.Controls.Add(this.textBox1);
-            this.Controls.Add(this.textBox2);
-            this.ClientSize = new System.Drawing.Size(400, 300);
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            huli.pai(this, "合同编号 姓名 退住日期 退住原因 ", this.textBox1, this.textBox2, this.dateTimePicker1, this.textBox3, this.button1);
+            this.textBox1.ReadOnly = true;
+            this.textBox2.ReadOnly = true;
+            this.dateTimePicker1.Format = DateTimePickerFormat.Custom;
+            this.dateTimePicker1.CustomFormat = "yyyy-MM-dd";
+            this.button1.Text = "保存";
+            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "退住申请";
             this.ResumeLayout(false);
         }
 
-        public System.Windows.Forms.TextBox textBox1;
-        public System.Windows.Forms.TextBox textBox2;
+        public TextBox textBox1;
+        public TextBox textBox2;
+        private DateTimePicker dateTimePicker1;
+        private TextBox textBox3;
+        private Button button1;
     }
 }

@@ -273,7 +273,8 @@ namespace 养老管理系统.DAL
         }
         public int updateyj(float je,string htbh)
         {
-            string cons = "update [gaffer-huligl] set yjze=yjye-@je where htbh=@htbh";
+            // The refunded deposit comes off the deposit balance yjye; yjze, the total paid, stays.
+            string cons = "update [gaffer-huligl] set yjye=yjye-@je where htbh=@htbh";
             SqlCommand cm = new SqlCommand(cons, DBHlep.Con());
             cm.Parameters.AddWithValue("@je", je);
             cm.Parameters.AddWithValue("@htbh", Val(htbh));
