@@ -58,5 +58,27 @@ namespace 养老管理系统.DAL
             DBHlep.con.Close();
             return sfrz != null && sfrz.ToString() != "是";
         }
+        public DataSet getzixun(string id)
+        {
+            string cons = "select * from [gaffer-zixun] where id=@id";
+            SqlDataAdapter da = new SqlDataAdapter(cons, DBHlep.Con());
+            da.SelectCommand.Parameters.AddWithValue("@id", id ?? "");
+            DataSet ds = new DataSet();
+            da.Fill(ds);
+            DBHlep.con.Close();
+            return ds;
+        }
+        /// <summary>
+        /// Marks the enquiry as moved in (sfrz 是).
+        /// </summary>
+        public int updatesfrz(string id)
+        {
+            string cons = "update [gaffer-zixun] set sfrz='是' where id=@id";
+            SqlCommand cm = new SqlCommand(cons, DBHlep.Con());
+            cm.Parameters.AddWithValue("@id", id ?? "");
+            int res = cm.ExecuteNonQuery();
+            DBHlep.con.Close();
+            return res;
+        }
     }
 }

@@ -523,5 +523,44 @@ namespace 养老管理系统.DAL
             int res = cm.ExecuteNonQuery();
             return res;
         }
+        /// <summary>
+        /// Adds a resident by name and gives the new id; updatelaoren writes the rest.
+        /// </summary>
+        public int insertlaoren(string xm)
+        {
+            string cons = "insert into gaffers(xm) values(@xm)";
+            SqlCommand cm = new SqlCommand(cons, DBHlep.Con());
+            cm.Parameters.AddWithValue("@xm", Val(xm));
+            cm.ExecuteNonQuery();
+            cm.CommandText = "select max(id) from gaffers";
+            int id = Convert.ToInt32(cm.ExecuteScalar());
+            DBHlep.con.Close();
+            return id;
+        }
+        /// <summary>
+        /// An empty health record for updatelaorenjiankang to fill.
+        /// </summary>
+        public int insertlaorenjiankang(string gid)
+        {
+            string cons = "insert into [gaffer-jkda](gid) values(@gid)";
+            SqlCommand cm = new SqlCommand(cons, DBHlep.Con());
+            cm.Parameters.AddWithValue("@gid", Val(gid));
+            int res = cm.ExecuteNonQuery();
+            DBHlep.con.Close();
+            return res;
+        }
+        /// <summary>
+        /// A new contract with all balances 0, for updatelaorenguanli to fill.
+        /// </summary>
+        public int insertlaorenguanli(string gid, string htbh)
+        {
+            string cons = "insert into [gaffer-huligl](gid,htbh,yjze,ysze,xfze,yjye,xjye) values(@gid,@htbh,0,0,0,0,0)";
+            SqlCommand cm = new SqlCommand(cons, DBHlep.Con());
+            cm.Parameters.AddWithValue("@gid", Val(gid));
+            cm.Parameters.AddWithValue("@htbh", Val(htbh));
+            int res = cm.ExecuteNonQuery();
+            DBHlep.con.Close();
+            return res;
+        }
     }
 }
