@@ -187,7 +187,7 @@ namespace 养老管理系统
             this.dataGridView3.Dock = DockStyle.Fill;
             this.dataGridView3.ContextMenuStrip = this.contextMenuStrip1;
             this.dataGridView3.Columns.AddRange(laorenlie("laorenid", "hetongbianhao", "laorenxingming"));
-            this.dataGridView3.CellContentDoubleClick += new DataGridViewCellEventHandler(this.dataGridView3_CellContentDoubleClick);
+            this.dataGridView3.CellDoubleClick += new DataGridViewCellEventHandler(this.dataGridView3_CellContentDoubleClick);
             this.dataGridView3.CellMouseDown += new DataGridViewCellMouseEventHandler(this.dataGridView3_CellMouseDown);
             // tabPage12 老人缴费
             this.tabPage12.Controls.AddRange(new Control[] { this.groupBox7, this.groupBox19, this.groupBox6 });
@@ -208,7 +208,7 @@ namespace 养老管理系统
             this.dataGridView4.Dock = DockStyle.Fill;
             this.dataGridView4.ContextMenuStrip = this.contextMenuStrip2;
             this.dataGridView4.Columns.AddRange(laorenlie("laoren", "htbh", "xm"));
-            this.dataGridView4.CellContentDoubleClick += new DataGridViewCellEventHandler(this.dataGridView4_CellContentDoubleClick);
+            this.dataGridView4.CellDoubleClick += new DataGridViewCellEventHandler(this.dataGridView4_CellContentDoubleClick);
             this.dataGridView4.CellMouseDown += new DataGridViewCellMouseEventHandler(this.dataGridView4_CellMouseDown);
             // tabPage11 老人缴费记录
             this.tabPage11.Controls.AddRange(new Control[] { this.groupBox9, this.groupBox20, this.groupBox8 });
