@@ -108,6 +108,11 @@ namespace tests
                 });
                 Assert.Empty(Rows(gf, "dataGridView7", "lrhtbh", htbh));
                 Assert.Equal("退住 0 1000 空闲", string.Join(" ", T.Sql("select rzzt,yjye,yjze,dqzt from [gaffer-huligl] join beds on cwid=beds.id where htbh=@p0", htbh).Rows[0].ItemArray));
+                T.Click(gf, "老人档案ToolStripMenuItem_Click");
+                T.Set(gf, "comboBox4", "退住");
+                T.Click(gf, "button29_Click");
+                Pick(gf, "dataGridView3", "hetongbianhao", htbh);
+                Assert.Equal(new[] { "退住状态不能修改！" }, T.Modal(() => T.Click(gf, "button27_Click")));
             }
         }
     }
