@@ -33,6 +33,20 @@ namespace 养老管理系统
             tabControl1.SelectedTab = tp;
         }
 
+        /// <summary>
+        /// Removes the page. The selected page hands the selection to a neighbour first, and the
+        /// focus leaves the page, or Mono shows the page left blank or fails on the removal.
+        /// </summary>
+        private void guanbi(TabPage tp)
+        {
+            if (tabControl1.SelectedTab == tp && tabControl1.TabCount > 1)
+            {
+                tabControl1.SelectedIndex = tabControl1.SelectedIndex > 0 ? tabControl1.SelectedIndex - 1 : 1;
+            }
+            ActiveControl = tabControl1;
+            tabControl1.TabPages.Remove(tp);
+        }
+
         private static DataGridViewTextBoxColumn lie(string name, string sx, string bt)
         {
             DataGridViewTextBoxColumn c = new DataGridViewTextBoxColumn();
@@ -134,7 +148,7 @@ namespace 养老管理系统
 
         private void button21_Click(object sender, EventArgs e)
         {
-            tabControl1.TabPages.Remove(tabPage4);
+            guanbi(tabPage4);
         }
 
         private void button23_Click(object sender, EventArgs e)
@@ -230,7 +244,7 @@ namespace 养老管理系统
 
         private void button31_Click(object sender, EventArgs e)
         {
-            tabControl1.TabPages.Remove(tabPage11);
+            guanbi(tabPage11);
         }
 
         private void 老人缴费记录ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -287,7 +301,7 @@ namespace 养老管理系统
 
         private void button11_Click(object sender, EventArgs e)
         {
-            tabControl1.TabPages.Remove(tabPage10);
+            guanbi(tabPage10);
         }
 
         private void button25_Click(object sender, EventArgs e)
@@ -297,7 +311,7 @@ namespace 养老管理系统
 
         private void button37_Click(object sender, EventArgs e)
         {
-            tabControl1.TabPages.Remove(tabPage12);
+            guanbi(tabPage12);
         }
 
         private void dataGridView4_CellContentDoubleClick(object sender, DataGridViewCellEventArgs e)
@@ -442,7 +456,7 @@ namespace 养老管理系统
         private void button19_Click_1(object sender, EventArgs e)
         {
             //关闭护理记录
-            tabControl1.TabPages.Remove(tabPage7);
+            guanbi(tabPage7);
         }
 
         private void 消费项目管理ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -454,7 +468,7 @@ namespace 养老管理系统
 
         private void button54_Click(object sender, EventArgs e)
         {
-            tabControl1.TabPages.Remove(tabPage6);
+            guanbi(tabPage6);
         }
         /// <summary>
         /// 获取消费记录
@@ -541,7 +555,7 @@ namespace 养老管理系统
 
         private void button65_Click(object sender, EventArgs e)
         {
-            tabControl1.TabPages.Remove(tabPage13);
+            guanbi(tabPage13);
         }
 
         /// <summary>

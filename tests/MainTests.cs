@@ -41,6 +41,7 @@ namespace tests
             T.Laoren("列表丙", "申请退住");
             using (gafferfrom gf = T.Main())
             {
+                T.Click(gf, "button44_Click");
                 T.Click(gf, "老人档案ToolStripMenuItem_Click");
                 Assert.Equal("老人管理", ((TabControl)T.F(gf, "tabControl1")).SelectedTab.Text);
                 string[] names = Names(T.F(gf, "dataGridView3"), "laorenxingming");
@@ -54,8 +55,15 @@ namespace tests
                 Assert.DoesNotContain("列表甲", names);
                 T.Set(gf, "comboBox4", " ");
                 Assert.Equal(new[] { "请选择住宿状态！" }, T.Modal(() => T.Click(gf, "button29_Click")));
+                // A click leaves the focus on 关闭: the page closed is the selected one, last of two.
+                TabControl tc = (TabControl)T.F(gf, "tabControl1");
+                gf.ActiveControl = T.C(gf, "button21");
                 T.Click(gf, "button21_Click");
-                Assert.Empty(((TabControl)T.F(gf, "tabControl1")).TabPages);
+                Assert.Equal("老人缴费记录", tc.SelectedTab.Text);
+                Assert.True(T.C(gf, "button31").Visible);
+                gf.ActiveControl = T.C(gf, "button31");
+                T.Click(gf, "button31_Click");
+                Assert.Empty(tc.TabPages);
             }
         }
 
