@@ -49,7 +49,8 @@ namespace 养老管理系统
             {
                 new chuang().updatechuangzt(zx.bid, "预约");
             }
-            if (cwid != null)
+            // The earlier booking ends only when the bed saved is the one taken over from it.
+            if (cwid != null && new chuang().getcwid(cwid) == zx.bid)
             {
                 new chuang().updategafferzixun(cwid);
             }

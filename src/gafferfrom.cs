@@ -101,6 +101,7 @@ namespace 养老管理系统
                 gaffer.czy = yonghuming.Text;
                 gaffer.id = dataGridView1.SelectedRows[0].Cells["ID"].Value.ToString();
                 gaffer.ShowDialog(this);
+                jiedaishuju();
             }
             else
             {

@@ -252,12 +252,19 @@ namespace 养老管理系统
             {
                 ch.updatechuangzt(ycw, "空闲");
             }
-            if (cwid != null)
+            if (cwid != null && ch.getcwid(cwid) == cw)
             {
                 ch.updategafferzixun(cwid);
             }
             if (zf == "转入住")
             {
+                // A reservation of another bed than the one moved into ends.
+                string bid = ch.getcwid(id);
+                if (bid != "" && bid != cw)
+                {
+                    ch.updatechuangzt(bid, "空闲");
+                    ch.updategafferzixun(id);
+                }
                 jd.updatesfrz(id);
             }
             ((gafferfrom)Owner).laorenshuji();
