@@ -53,7 +53,7 @@ namespace 养老管理系统
             treeView1.ExpandAll();
         }
         /// <summary>
-        /// Fills the list for the selected tree node. A building node, which has floor children,
+        /// Fills the list for the selected tree node. A building node, at the top of the tree,
         /// lists every room in the building. A floor node lists only that floor's rooms. Nothing is
         /// cleared here, so the caller must clear listView1 first, as treeView1_AfterSelect does.
         /// </summary>
@@ -61,10 +61,10 @@ namespace 养老管理系统
         {       
                 if (treeView1.SelectedNode != null)
                 {
-                    // Only building nodes have children, because gettreeview adds floors as
-                    // leaves. So this test separates buildings from floors. A building with zero
-                    // floors is treated as a floor node, and its null Parent then fails below.
-                    if (treeView1.SelectedNode.Nodes.Count > 0)
+                    // Only building nodes are at the top, because gettreeview adds floors under
+                    // them. So this test separates buildings from floors, even a building with
+                    // zero floors.
+                    if (treeView1.SelectedNode.Parent == null)
                     {
                         // On a building node the Tag holds the building id, even though the
                         // variable is named lcid.

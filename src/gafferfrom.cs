@@ -90,8 +90,12 @@ namespace 养老管理系统
 
         private void button10_Click(object sender, EventArgs e)
         {
-            // The dialog opens only when jd.pdshifou accepts the selected ID. Any other result
-            // shows the "already moved in" message. SelectedRows[0] assumes a row is selected.
+            // Nothing happens when no row is selected. The dialog opens only when jd.pdshifou
+            // accepts the selected ID. Any other result shows the "already moved in" message.
+            if (dataGridView1.SelectedRows.Count == 0)
+            {
+                return;
+            }
             if (jd.pdshifou(dataGridView1.SelectedRows[0].Cells["ID"].Value.ToString()))
             {
                 gaffers gaffer = new gaffers();
@@ -159,7 +163,12 @@ namespace 养老管理系统
 
         private void button27_Click(object sender, EventArgs e)
         {
-            // Records whose status in Column48 is "退住" cannot be opened for editing.
+            // Nothing happens when no row is selected. Records whose status in Column48 is "退住"
+            // cannot be opened for editing.
+            if (dataGridView3.SelectedRows.Count == 0)
+            {
+                return;
+            }
             if (dataGridView3.SelectedRows[0].Cells["Column48"].Value.ToString() != "退住")
             {
                 gaffers gaffer = new gaffers();
@@ -206,7 +215,11 @@ namespace 养老管理系统
                 {
                     dataGridView3.ClearSelection();
                     dataGridView3.Rows[e.RowIndex].Selected = true;
-                    dataGridView3.CurrentCell = this.dataGridView3.Rows[e.RowIndex].Cells[e.ColumnIndex];
+                    // ColumnIndex is -1 on the row header, which has no cell to make current.
+                    if (e.ColumnIndex >= 0)
+                    {
+                        dataGridView3.CurrentCell = this.dataGridView3.Rows[e.RowIndex].Cells[e.ColumnIndex];
+                    }
                 }
             }
         }
@@ -335,7 +348,10 @@ namespace 养老管理系统
                 {
                     dataGridView4.ClearSelection();
                     dataGridView4.Rows[e.RowIndex].Selected = true;
-                    dataGridView4.CurrentCell = this.dataGridView4.Rows[e.RowIndex].Cells[e.ColumnIndex];
+                    if (e.ColumnIndex >= 0)
+                    {
+                        dataGridView4.CurrentCell = this.dataGridView4.Rows[e.RowIndex].Cells[e.ColumnIndex];
+                    }
                 }
             }
         }
@@ -378,8 +394,12 @@ namespace 养老管理系统
 
         private void 变更床位ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // Bed changes are refused in two states, "退住" and "申请退住", and each state gets its own
-            // message.
+            // Nothing happens when no row is selected. Bed changes are refused in two states, "退住"
+            // and "申请退住", and each state gets its own message.
+            if (dataGridView3.SelectedRows.Count == 0)
+            {
+                return;
+            }
             if (dataGridView3.SelectedRows[0].Cells["Column48"].Value.ToString() != "退住")
             {
                 if (dataGridView3.SelectedRows[0].Cells["Column48"].Value.ToString() != "申请退住")

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
@@ -114,6 +115,19 @@ namespace tests
                 Assert.Equal(new[] { "请输入物品名称和整数数量！" }, Act(gf, "入库管理", "textBox1", "肥皂", "textBox2", "1.5"));
             }
             Assert.Equal("7", T.One("select sl from kucun where wpmc='肥皂'"));
+        }
+
+        [Fact]
+        public void QueriesCloseTheirConnection()
+        {
+            chuang c = new chuang();
+            laorenguanli lr = new laorenguanli();
+            foreach (Action a in new Action[] { () => c.getchuangid("一号楼"), () => c.getcwid("0"), () => c.updategafferzixun("0"),
+                () => c.updatechuangzt("0", "空闲"), () => c.updatechuang("0", "无"), () => lr.getyuefeiyong("一级护理"), () => lr.getxmlb("无") })
+            {
+                a();
+                Assert.Equal(ConnectionState.Closed, DBHlep.con.State);
+            }
         }
     }
 }

@@ -20,6 +20,11 @@ namespace tests
             T.Modal(() => T.Click(gf, open), f => { act(f); m = T.Modal(() => T.Click(f, "button1_Click")); });
             return m;
         }
+        /// <summary>A right click on the row header of that contract's row.</summary>
+        static void Header(gafferfrom gf, string grid, string col, string htbh)
+        {
+            T.Click(gf, grid + "_CellMouseDown", new DataGridViewCellMouseEventArgs(-1, Row(gf, grid, col, htbh).Index, 0, 0, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)));
+        }
         static string Ht(string cols, string htbh)
         {
             return T.One("select " + cols + " from [gaffer-huligl] where htbh=@p0", htbh);
@@ -35,7 +40,9 @@ namespace tests
             using (gafferfrom gf = T.Main())
             {
                 T.Click(gf, "老人档案ToolStripMenuItem_Click");
-                Row(gf, "dataGridView3", "hetongbianhao", htbh).Selected = true;
+                ((DataGridView)T.F(gf, "dataGridView3")).ClearSelection();
+                Assert.Empty(T.Modal(() => T.Click(gf, "变更床位ToolStripMenuItem_Click")));
+                Header(gf, "dataGridView3", "hetongbianhao", htbh);
                 Assert.Equal(new[] { "请选择新床位！" }, Save(gf, "变更床位ToolStripMenuItem_Click", f => T.Set(f, "textBox12", "3500")));
                 Assert.Equal(old + " 3000.0", Ht("cwid||' '||yfy", htbh));
                 Save(gf, "变更床位ToolStripMenuItem_Click", f => { T.C(f, "textBox7").Tag = nw; T.Set(f, "textBox12", "3500"); });
@@ -49,7 +56,7 @@ namespace tests
         static List<string> Pay(gafferfrom gf, string htbh, string fylx, string je)
         {
             T.Click(gf, "老人缴费ToolStripMenuItem_Click");
-            Row(gf, "dataGridView4", "htbh", htbh).Selected = true;
+            Header(gf, "dataGridView4", "htbh", htbh);
             return Save(gf, "button19_Click", f => { T.Set(f, "fylx", fylx); T.Set(f, "je", je); });
         }
         static string[] Listed(gafferfrom gf, string htbh)

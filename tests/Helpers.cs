@@ -60,10 +60,10 @@ namespace tests
             C(o, name).Text = text;
         }
         /// <summary>Runs an event handler of a form, as a click does.</summary>
-        public static void Click(object o, string handler)
+        public static void Click(object o, string handler, object e = null)
         {
             MethodInfo m = o.GetType().GetMethod(handler, All);
-            object e = m.GetParameters()[1].ParameterType == typeof(EventArgs) ? EventArgs.Empty : null;
+            e = e ?? (m.GetParameters()[1].ParameterType == typeof(EventArgs) ? EventArgs.Empty : null);
             m.Invoke(o, new object[] { o, e });
         }
 

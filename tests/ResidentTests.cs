@@ -54,6 +54,8 @@ namespace tests
             using (gafferfrom gf = T.Main())
             {
                 T.Click(gf, "接待管理ToolStripMenuItem_Click");
+                ((DataGridView)T.F(gf, "dataGridView1")).ClearSelection();
+                Assert.Empty(T.Modal(() => T.Click(gf, "button10_Click")));
                 Sel(gf, "dataGridView1", "ID", zx);
                 T.Modal(() => T.Click(gf, "button10_Click"), f =>
                 {
@@ -72,6 +74,8 @@ namespace tests
             using (gafferfrom gf = T.Main())
             {
                 T.Click(gf, "老人档案ToolStripMenuItem_Click");
+                ((DataGridView)T.F(gf, "dataGridView3")).ClearSelection();
+                Assert.Empty(T.Modal(() => T.Click(gf, "button27_Click")));
                 Sel(gf, "dataGridView3", "laorenid", gid);
                 T.Modal(() => T.Click(gf, "button27_Click"), f =>
                 {

@@ -18,6 +18,7 @@ namespace 养老管理系统.DAL
             SqlDataAdapter pc = new SqlDataAdapter(命令, DBHlep.Con());
             DataSet ds = new DataSet();
             pc.Fill(ds);
+            DBHlep.con.Close();
             return ds;
         }
 
@@ -29,6 +30,7 @@ namespace 养老管理系统.DAL
             pc.SelectCommand.Parameters.AddWithValue("@id", id);
             DataSet ds = new DataSet();
             pc.Fill(ds);
+            DBHlep.con.Close();
             return ds;
         }
 
@@ -44,6 +46,7 @@ namespace 养老管理系统.DAL
             pc.SelectCommand.Parameters.AddWithValue("@bid", bid);
             DataSet ds = new DataSet();
             pc.Fill(ds);
+            DBHlep.con.Close();
             return ds;
         }
 
@@ -58,8 +61,10 @@ namespace 养老管理系统.DAL
             if (dr.Read())
             {
                 string id = dr["id"].ToString();
+                DBHlep.con.Close();
                 return id;
             }
+            DBHlep.con.Close();
             // An empty string means no building has that name; callers must check for it before
             // passing it on as an id.
             return "";
@@ -76,6 +81,7 @@ namespace 养老管理系统.DAL
             pc.SelectCommand.Parameters.AddWithValue("@fjbh", fjbh ?? "");
             DataSet ds = new DataSet();
             pc.Fill(ds);
+            DBHlep.con.Close();
             return ds;
         }
 
@@ -86,6 +92,7 @@ namespace 养老管理系统.DAL
             pc.SelectCommand.Parameters.AddWithValue("@did", did);
             DataSet ds = new DataSet();
             pc.Fill(ds);
+            DBHlep.con.Close();
             return ds;
         }
 
@@ -96,6 +103,7 @@ namespace 养老管理系统.DAL
             pc.SelectCommand.Parameters.AddWithValue("@did", did);
             DataSet ds = new DataSet();
             pc.Fill(ds);
+            DBHlep.con.Close();
             return ds;
         }
 
@@ -107,6 +115,7 @@ namespace 养老管理系统.DAL
             SqlCommand gd = new SqlCommand(命令, DBHlep.Con());
             gd.Parameters.AddWithValue("@id", id);
             int i = gd.ExecuteNonQuery();
+            DBHlep.con.Close();
             return i;
         }
 
@@ -117,6 +126,7 @@ namespace 养老管理系统.DAL
             pc.SelectCommand.Parameters.AddWithValue("@cwid", cwid);
             DataSet ds = new DataSet();
             pc.Fill(ds);
+            DBHlep.con.Close();
             return ds;
         }
 
@@ -129,10 +139,12 @@ namespace 养老管理系统.DAL
             if (dr.Read()) 
             {
                 string id = dr["bid"].ToString();
+                DBHlep.con.Close();
                 return id;
             }
             else
             {
+                DBHlep.con.Close();
                 // An empty string comes back both when the enquiry is missing and when its bid has
                 // already been cleared.
                 return "";
@@ -150,6 +162,7 @@ namespace 养老管理系统.DAL
             gd.Parameters.AddWithValue("@cwzt", cwzt ?? "");
             gd.Parameters.AddWithValue("@cwid", cwid);
             int i = gd.ExecuteNonQuery();
+            DBHlep.con.Close();
             return i;
         }
 
@@ -165,6 +178,7 @@ namespace 养老管理系统.DAL
             gd.Parameters.AddWithValue("@cwid", cwid);
             gd.Parameters.AddWithValue("@htbh", htbh ?? "");
             int i = gd.ExecuteNonQuery();
+            DBHlep.con.Close();
             return i;
         }
 

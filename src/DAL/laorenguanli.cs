@@ -88,6 +88,7 @@ namespace 养老管理系统.DAL
             da.SelectCommand.Parameters.AddWithValue("@id", Val(id));
             DataSet ds = new DataSet();
             da.Fill(ds);
+            DBHlep.con.Close();
             return ds;
 
         }
@@ -120,6 +121,7 @@ namespace 养老管理系统.DAL
             cm.Parameters.AddWithValue("@id", Val(gf.id));
             int res;
             res = cm.ExecuteNonQuery();
+            DBHlep.con.Close();
             return res;
         }
         /// <summary>
@@ -149,6 +151,7 @@ namespace 养老管理系统.DAL
             cm.Parameters.AddWithValue("@gid", Val(gf.gid));
             int res;
             res = cm.ExecuteNonQuery();
+            DBHlep.con.Close();
             return res;
         }
         public int updatelaorenguanli(gaffer_guanlixinxi gf)
@@ -188,10 +191,13 @@ namespace 养老管理系统.DAL
             sr = cm.ExecuteReader();
             if (sr.Read())
             {
-                return sr["dj"].ToString();
+                string dj = sr["dj"].ToString();
+                DBHlep.con.Close();
+                return dj;
             }
             else
             {
+                DBHlep.con.Close();
                 return "";
             }
         }
@@ -333,6 +339,7 @@ namespace 养老管理系统.DAL
             cm.Parameters.AddWithValue("@yfy", Val(yfy));
             cm.Parameters.AddWithValue("@htbh", Val(htbh));
             int res = cm.ExecuteNonQuery();
+            DBHlep.con.Close();
             return res;
         }
         /// <summary>
@@ -348,6 +355,7 @@ namespace 养老管理系统.DAL
             da.SelectCommand.Parameters.AddWithValue("@sj2", Val(sj2));
             DataSet ds = new DataSet();
             da.Fill(ds);
+            DBHlep.con.Close();
             return ds;
         }
         /// <summary>
@@ -360,6 +368,7 @@ namespace 养老管理系统.DAL
             da.SelectCommand.Parameters.AddWithValue("@htbh", Val(htbh));
             DataSet ds = new DataSet();
             da.Fill(ds);
+            DBHlep.con.Close();
             return ds;
         }
         /// <summary>
@@ -373,6 +382,7 @@ namespace 养老管理系统.DAL
             da.SelectCommand.Parameters.AddWithValue("@cwbh", Val(cwbh));
             DataSet ds = new DataSet();
             da.Fill(ds);
+            DBHlep.con.Close();
             return ds;
         }
         public int addhuljl(hulijilu hl)//添加护理记录
@@ -390,6 +400,7 @@ namespace 养老管理系统.DAL
             cm.Parameters.AddWithValue("@bqzy", Val(hl.bqzy));
             cm.Parameters.AddWithValue("@czy", Val(hl.czy));
             int res = cm.ExecuteNonQuery();
+            DBHlep.con.Close();
             return res;
         }
         public DataSet getxiaofeijilu()
@@ -400,6 +411,7 @@ namespace 养老管理系统.DAL
             SqlDataAdapter da = new SqlDataAdapter(cons, DBHlep.Con());
             DataSet ds = new DataSet();
             da.Fill(ds);
+            DBHlep.con.Close();
             return ds;
         }
         public int insertlaorenqinshu(gaffer_qinshu gqs)//添加老人亲属
@@ -417,6 +429,7 @@ namespace 养老管理系统.DAL
             cm.Parameters.AddWithValue("@zw", Val(gqs.zw));
             cm.Parameters.AddWithValue("@bz", Val(gqs.bz));
             int res= cm.ExecuteNonQuery();
+            DBHlep.con.Close();
             return res;
         }
         public DataSet getsuoyoulaoren(string zt)//按入住状态查询所有老人信息
@@ -428,6 +441,7 @@ namespace 养老管理系统.DAL
             da.SelectCommand.Parameters.AddWithValue("@zt", Val(zt));
             DataSet ds = new DataSet();
             da.Fill(ds);           
+            DBHlep.con.Close();
             return ds;
         }
         public DataSet getxiaofeixiangm()//获取消费项目管理中的护理项目
@@ -437,6 +451,7 @@ namespace 养老管理系统.DAL
             SqlDataAdapter da = new SqlDataAdapter(cons, DBHlep.Con());
             DataSet ds = new DataSet();
             da.Fill(ds);
+            DBHlep.con.Close();
             return ds;
         }
         public DataSet getxiaofeixiangm2()//获取消费项目管理中的消费项目
@@ -445,6 +460,7 @@ namespace 养老管理系统.DAL
             SqlDataAdapter da = new SqlDataAdapter(cons, DBHlep.Con());
             DataSet ds = new DataSet();
             da.Fill(ds);
+            DBHlep.con.Close();
             return ds;
         }
         public DataSet getxfxm(string xmmc)
@@ -454,6 +470,7 @@ namespace 养老管理系统.DAL
             da.SelectCommand.Parameters.AddWithValue("@xmmc", Val(xmmc));
             DataSet ds = new DataSet();
             da.Fill(ds);
+            DBHlep.con.Close();
             return ds;
         }
         /// <summary>
@@ -468,10 +485,13 @@ namespace 养老管理系统.DAL
             sr = cm.ExecuteReader();
             if (sr.Read())
             {
-                return sr["xmlb"].ToString();
+                string xmlb = sr["xmlb"].ToString();
+                DBHlep.con.Close();
+                return xmlb;
             }
             else
             {
+                DBHlep.con.Close();
                 return "";
             }
         }
@@ -487,6 +507,7 @@ namespace 养老管理系统.DAL
             cm.Parameters.AddWithValue("@tzyy", Val(tzyy));
             cm.Parameters.AddWithValue("@htbh", Val(htbh));
             int res = cm.ExecuteNonQuery();
+            DBHlep.con.Close();
             return res;
         }//用于把入住状态改为申请退住
         /// <summary>
@@ -499,6 +520,7 @@ namespace 养老管理系统.DAL
             da.SelectCommand.Parameters.AddWithValue("@htbh", Val(htbh));
             DataSet ds = new DataSet();
             da.Fill(ds);
+            DBHlep.con.Close();
             return ds;
         }
         /// <summary>
@@ -511,6 +533,7 @@ namespace 养老管理系统.DAL
             da.SelectCommand.Parameters.AddWithValue("@htbh", Val(htbh));
             DataSet ds = new DataSet();
             da.Fill(ds);
+            DBHlep.con.Close();
             return ds;
         }
         /// <summary>
@@ -522,6 +545,7 @@ namespace 养老管理系统.DAL
             SqlCommand cm = new SqlCommand(cons, DBHlep.Con());
             cm.Parameters.AddWithValue("@htbh", Val(htbh));
             int res = cm.ExecuteNonQuery();
+            DBHlep.con.Close();
             return res;
         }
         /// <summary>
