@@ -14,22 +14,22 @@ namespace 养老管理系统.DAL
     {
         public DataSet getlou()
         {
-            string 命令 = "select * from Buildings";
-            SqlDataAdapter pc = new SqlDataAdapter(命令, DBHlep.Con());
+            string cons = "select * from Buildings";
+            SqlDataAdapter da = new SqlDataAdapter(cons, DBHlep.Con());
             DataSet ds = new DataSet();
-            pc.Fill(ds);
+            da.Fill(ds);
             DBHlep.con.Close();
             return ds;
         }
 
         public DataSet getchuangwei(string id)
         {
-            string 命令 = "select bl.lymc,r.szlc,r.fjbh,d.mc,r.cx from rooms as r join Buildings as bl on r.bid =bl.id join [data-nr] as d on d.id=r.fjlx where bl.id=@id";
+            string cons = "select bl.lymc,r.szlc,r.fjbh,d.mc,r.cx from rooms as r join Buildings as bl on r.bid =bl.id join [data-nr] as d on d.id=r.fjlx where bl.id=@id";
 
-            SqlDataAdapter pc = new SqlDataAdapter(命令, DBHlep.Con());
-            pc.SelectCommand.Parameters.AddWithValue("@id", id);
+            SqlDataAdapter da = new SqlDataAdapter(cons, DBHlep.Con());
+            da.SelectCommand.Parameters.AddWithValue("@id", id);
             DataSet ds = new DataSet();
-            pc.Fill(ds);
+            da.Fill(ds);
             DBHlep.con.Close();
             return ds;
         }
@@ -39,25 +39,25 @@ namespace 养老管理系统.DAL
         /// </summary>
         public DataSet getchuangwen(string id,string bid)
         {
-            string 命令 = "select bl.lymc,r.szlc,r.fjbh,d.mc,r.cx from rooms as r join Buildings as bl on r.bid =bl.id join [data-nr] as d on d.id=r.fjlx where bl.id=@id and r.szlc=@bid";
+            string cons = "select bl.lymc,r.szlc,r.fjbh,d.mc,r.cx from rooms as r join Buildings as bl on r.bid =bl.id join [data-nr] as d on d.id=r.fjlx where bl.id=@id and r.szlc=@bid";
 
-            SqlDataAdapter pc = new SqlDataAdapter(命令, DBHlep.Con());
-            pc.SelectCommand.Parameters.AddWithValue("@id", id);
-            pc.SelectCommand.Parameters.AddWithValue("@bid", bid);
+            SqlDataAdapter da = new SqlDataAdapter(cons, DBHlep.Con());
+            da.SelectCommand.Parameters.AddWithValue("@id", id);
+            da.SelectCommand.Parameters.AddWithValue("@bid", bid);
             DataSet ds = new DataSet();
-            pc.Fill(ds);
+            da.Fill(ds);
             DBHlep.con.Close();
             return ds;
         }
 
         public string getchuangid(string lou)
         {
-            string 命令 = "select id from Buildings where lymc=@lou";
-            SqlCommand gd = new SqlCommand(命令, DBHlep.Con());
+            string cons = "select id from Buildings where lymc=@lou";
+            SqlCommand cm = new SqlCommand(cons, DBHlep.Con());
             // A null name is sent as an empty string, because AddWithValue with a null value
             // leaves the parameter without a value and the command fails.
-            gd.Parameters.AddWithValue("@lou", lou ?? "");
-            SqlDataReader dr = gd.ExecuteReader();
+            cm.Parameters.AddWithValue("@lou", lou ?? "");
+            SqlDataReader dr = cm.ExecuteReader();
             if (dr.Read())
             {
                 string id = dr["id"].ToString();
@@ -72,37 +72,37 @@ namespace 养老管理系统.DAL
 
         public DataSet getchuangzhuangtai(string louc,string louid,string fjbh)
         {
-            string 命令 = "select dqzt,cwbh,b.id from beds as b join rooms as r on b.rid =r.id where r.szlc =@louc and r.bid =@louid and r.fjbh =@fjbh";
-            SqlDataAdapter pc = new SqlDataAdapter(命令, DBHlep.Con());
-            pc.SelectCommand.Parameters.AddWithValue("@louc", louc);
+            string cons = "select dqzt,cwbh,b.id from beds as b join rooms as r on b.rid =r.id where r.szlc =@louc and r.bid =@louid and r.fjbh =@fjbh";
+            SqlDataAdapter da = new SqlDataAdapter(cons, DBHlep.Con());
+            da.SelectCommand.Parameters.AddWithValue("@louc", louc);
             // louid goes through Convert.ToInt32, so a null louid binds 0 and text that is not a
             // whole number throws a FormatException before any query runs.
-            pc.SelectCommand.Parameters.AddWithValue("@louid", Convert.ToInt32(louid));
-            pc.SelectCommand.Parameters.AddWithValue("@fjbh", fjbh ?? "");
+            da.SelectCommand.Parameters.AddWithValue("@louid", Convert.ToInt32(louid));
+            da.SelectCommand.Parameters.AddWithValue("@fjbh", fjbh ?? "");
             DataSet ds = new DataSet();
-            pc.Fill(ds);
+            da.Fill(ds);
             DBHlep.con.Close();
             return ds;
         }
 
         public DataSet getgaffer(string did)
         {
-            string 命令 = "select * from [gaffer-zixun] where bid=@did";
-            SqlDataAdapter pc = new SqlDataAdapter(命令, DBHlep.Con());
-            pc.SelectCommand.Parameters.AddWithValue("@did", did);
+            string cons = "select * from [gaffer-zixun] where bid=@did";
+            SqlDataAdapter da = new SqlDataAdapter(cons, DBHlep.Con());
+            da.SelectCommand.Parameters.AddWithValue("@did", did);
             DataSet ds = new DataSet();
-            pc.Fill(ds);
+            da.Fill(ds);
             DBHlep.con.Close();
             return ds;
         }
 
         public DataSet getgaffers(string did)
         {
-            string 命令 = "select g.xm,g.xb,g.sr ,g.mz,g.zw  from gaffers as g join [gaffer-huligl] as gh on g.id=gh.gid where gh.cwid =@did";
-            SqlDataAdapter pc = new SqlDataAdapter(命令, DBHlep.Con());
-            pc.SelectCommand.Parameters.AddWithValue("@did", did);
+            string cons = "select g.xm,g.xb,g.sr ,g.mz,g.zw  from gaffers as g join [gaffer-huligl] as gh on g.id=gh.gid where gh.cwid =@did";
+            SqlDataAdapter da = new SqlDataAdapter(cons, DBHlep.Con());
+            da.SelectCommand.Parameters.AddWithValue("@did", did);
             DataSet ds = new DataSet();
-            pc.Fill(ds);
+            da.Fill(ds);
             DBHlep.con.Close();
             return ds;
         }
@@ -111,31 +111,31 @@ namespace 养老管理系统.DAL
         {
             // This frees the enquiry's bed by writing an empty string to bid rather than NULL, so
             // a later getgaffer on that bed no longer returns this row.
-            string 命令 = "update [gaffer-zixun] set bid='' where id=@id";
-            SqlCommand gd = new SqlCommand(命令, DBHlep.Con());
-            gd.Parameters.AddWithValue("@id", id);
-            int i = gd.ExecuteNonQuery();
+            string cons = "update [gaffer-zixun] set bid='' where id=@id";
+            SqlCommand cm = new SqlCommand(cons, DBHlep.Con());
+            cm.Parameters.AddWithValue("@id", id);
+            int i = cm.ExecuteNonQuery();
             DBHlep.con.Close();
             return i;
         }
 
         public DataSet getquanb(string cwid)
         {
-            string 命令 = "select lymc,szlc,fjbh ,cwbh,b.id  from beds as b join rooms as r on b.rid =r.id  join Buildings as bl on r.bid =bl.id where b.id=@cwid";
-            SqlDataAdapter pc = new SqlDataAdapter(命令, DBHlep.Con());
-            pc.SelectCommand.Parameters.AddWithValue("@cwid", cwid);
+            string cons = "select lymc,szlc,fjbh ,cwbh,b.id  from beds as b join rooms as r on b.rid =r.id  join Buildings as bl on r.bid =bl.id where b.id=@cwid";
+            SqlDataAdapter da = new SqlDataAdapter(cons, DBHlep.Con());
+            da.SelectCommand.Parameters.AddWithValue("@cwid", cwid);
             DataSet ds = new DataSet();
-            pc.Fill(ds);
+            da.Fill(ds);
             DBHlep.con.Close();
             return ds;
         }
 
         public string getcwid(string gid)
         {
-            string 命令 = "select bid from [gaffer-zixun] where id=@gid";
-            SqlCommand gd = new SqlCommand(命令, DBHlep.Con());
-            gd.Parameters.AddWithValue("@gid", gid);
-            SqlDataReader dr = gd.ExecuteReader();
+            string cons = "select bid from [gaffer-zixun] where id=@gid";
+            SqlCommand cm = new SqlCommand(cons, DBHlep.Con());
+            cm.Parameters.AddWithValue("@gid", gid);
+            SqlDataReader dr = cm.ExecuteReader();
             if (dr.Read()) 
             {
                 string id = dr["bid"].ToString();
@@ -157,11 +157,11 @@ namespace 养老管理系统.DAL
         /// </summary>
         public int updatechuangzt(string cwid, string cwzt)
         {
-            string 命令 = "update beds set dqzt =@cwzt where id=@cwid"; 
-            SqlCommand gd = new SqlCommand(命令, DBHlep.Con());
-            gd.Parameters.AddWithValue("@cwzt", cwzt ?? "");
-            gd.Parameters.AddWithValue("@cwid", cwid);
-            int i = gd.ExecuteNonQuery();
+            string cons = "update beds set dqzt =@cwzt where id=@cwid"; 
+            SqlCommand cm = new SqlCommand(cons, DBHlep.Con());
+            cm.Parameters.AddWithValue("@cwzt", cwzt ?? "");
+            cm.Parameters.AddWithValue("@cwid", cwid);
+            int i = cm.ExecuteNonQuery();
             DBHlep.con.Close();
             return i;
         }
@@ -173,22 +173,22 @@ namespace 养老管理系统.DAL
         /// </summary>
         public int updatechuang(string cwid, string htbh)
         {
-            string 命令 = "update [gaffer-huligl] set cwid=@cwid where htbh=@htbh";
-            SqlCommand gd = new SqlCommand(命令, DBHlep.Con());
-            gd.Parameters.AddWithValue("@cwid", cwid);
-            gd.Parameters.AddWithValue("@htbh", htbh ?? "");
-            int i = gd.ExecuteNonQuery();
+            string cons = "update [gaffer-huligl] set cwid=@cwid where htbh=@htbh";
+            SqlCommand cm = new SqlCommand(cons, DBHlep.Con());
+            cm.Parameters.AddWithValue("@cwid", cwid);
+            cm.Parameters.AddWithValue("@htbh", htbh ?? "");
+            int i = cm.ExecuteNonQuery();
             DBHlep.con.Close();
             return i;
         }
 
         public int addlou(string lymc, int lcs)
         {
-            string 命令 = "insert into Buildings(lymc,lcs) values(@lymc,@lcs)";
-            SqlCommand gd = new SqlCommand(命令, DBHlep.Con());
-            gd.Parameters.AddWithValue("@lymc", lymc);
-            gd.Parameters.AddWithValue("@lcs", lcs);
-            int i = gd.ExecuteNonQuery();
+            string cons = "insert into Buildings(lymc,lcs) values(@lymc,@lcs)";
+            SqlCommand cm = new SqlCommand(cons, DBHlep.Con());
+            cm.Parameters.AddWithValue("@lymc", lymc);
+            cm.Parameters.AddWithValue("@lcs", lcs);
+            int i = cm.ExecuteNonQuery();
             DBHlep.con.Close();
             return i;
         }
@@ -198,45 +198,45 @@ namespace 养老管理系统.DAL
         /// </summary>
         public DataSet getfangjian()
         {
-            string 命令 = "select r.id,bl.lymc+' '+r.fjbh as fj,r.szlc,d.mc,r.cx from rooms as r join Buildings as bl on r.bid=bl.id left join [data-nr] as d on d.id=r.fjlx";
-            SqlDataAdapter pc = new SqlDataAdapter(命令, DBHlep.Con());
+            string cons = "select r.id,bl.lymc+' '+r.fjbh as fj,r.szlc,d.mc,r.cx from rooms as r join Buildings as bl on r.bid=bl.id left join [data-nr] as d on d.id=r.fjlx";
+            SqlDataAdapter da = new SqlDataAdapter(cons, DBHlep.Con());
             DataSet ds = new DataSet();
-            pc.Fill(ds);
+            da.Fill(ds);
             DBHlep.con.Close();
             return ds;
         }
 
         public int addfangjian(string bid, int szlc, string fjbh, string fjlx, string cx)
         {
-            string 命令 = "insert into rooms(bid,szlc,fjbh,fjlx,cx) values(@bid,@szlc,@fjbh,@fjlx,@cx)";
-            SqlCommand gd = new SqlCommand(命令, DBHlep.Con());
-            gd.Parameters.AddWithValue("@bid", bid);
-            gd.Parameters.AddWithValue("@szlc", szlc);
-            gd.Parameters.AddWithValue("@fjbh", fjbh);
-            gd.Parameters.AddWithValue("@fjlx", fjlx);
-            gd.Parameters.AddWithValue("@cx", cx);
-            int i = gd.ExecuteNonQuery();
+            string cons = "insert into rooms(bid,szlc,fjbh,fjlx,cx) values(@bid,@szlc,@fjbh,@fjlx,@cx)";
+            SqlCommand cm = new SqlCommand(cons, DBHlep.Con());
+            cm.Parameters.AddWithValue("@bid", bid);
+            cm.Parameters.AddWithValue("@szlc", szlc);
+            cm.Parameters.AddWithValue("@fjbh", fjbh);
+            cm.Parameters.AddWithValue("@fjlx", fjlx);
+            cm.Parameters.AddWithValue("@cx", cx);
+            int i = cm.ExecuteNonQuery();
             DBHlep.con.Close();
             return i;
         }
 
         public DataSet getchuang()
         {
-            string 命令 = "select b.id,bl.lymc+' '+r.fjbh as fj,b.cwbh,b.dqzt from beds as b join rooms as r on b.rid=r.id join Buildings as bl on r.bid=bl.id";
-            SqlDataAdapter pc = new SqlDataAdapter(命令, DBHlep.Con());
+            string cons = "select b.id,bl.lymc+' '+r.fjbh as fj,b.cwbh,b.dqzt from beds as b join rooms as r on b.rid=r.id join Buildings as bl on r.bid=bl.id";
+            SqlDataAdapter da = new SqlDataAdapter(cons, DBHlep.Con());
             DataSet ds = new DataSet();
-            pc.Fill(ds);
+            da.Fill(ds);
             DBHlep.con.Close();
             return ds;
         }
 
         public int addchuang(string rid, string cwbh)
         {
-            string 命令 = "insert into beds(rid,cwbh,dqzt) values(@rid,@cwbh,'空闲')";
-            SqlCommand gd = new SqlCommand(命令, DBHlep.Con());
-            gd.Parameters.AddWithValue("@rid", rid);
-            gd.Parameters.AddWithValue("@cwbh", cwbh);
-            int i = gd.ExecuteNonQuery();
+            string cons = "insert into beds(rid,cwbh,dqzt) values(@rid,@cwbh,'空闲')";
+            SqlCommand cm = new SqlCommand(cons, DBHlep.Con());
+            cm.Parameters.AddWithValue("@rid", rid);
+            cm.Parameters.AddWithValue("@cwbh", cwbh);
+            int i = cm.ExecuteNonQuery();
             DBHlep.con.Close();
             return i;
         }
