@@ -19,7 +19,7 @@ namespace 养老管理系统
 
         private void button1_Click(object sender, EventArgs e)
         {
-            string bid = new chuang().getchuangid(comboBox1.Text);
+            string bid = new chuang().getlouid(comboBox1.Text);
             int lc;
             if (bid == "" || !int.TryParse(textBox1.Text, out lc) || textBox2.Text.Trim().Length == 0)
             {

@@ -122,7 +122,7 @@ namespace tests
         {
             chuang c = new chuang();
             laorenguanli lr = new laorenguanli();
-            foreach (Action a in new Action[] { () => c.getchuangid("一号楼"), () => c.getcwid("0"), () => c.updategafferzixun("0"),
+            foreach (Action a in new Action[] { () => c.getlouid("一号楼"), () => c.getcwid("0"), () => c.updategafferzixun("0"),
                 () => c.updatechuangzt("0", "空闲"), () => c.updatechuang("0", "无"), () => lr.getyuefeiyong("一级护理"), () => lr.getxmlb("无") })
             {
                 a();

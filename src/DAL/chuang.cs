@@ -34,23 +34,20 @@ namespace 养老管理系统.DAL
             return ds;
         }
 
-        /// <summary>
-        /// bid is matched against the floor column szlc, not against a building id.
-        /// </summary>
-        public DataSet getchuangwen(string id,string bid)
+        public DataSet getchuangwen(string id,string szlc)
         {
             string cons = "select bl.lymc,r.szlc,r.fjbh,d.mc,r.cx from rooms as r join Buildings as bl on r.bid =bl.id join [data-nr] as d on d.id=r.fjlx where bl.id=@id and r.szlc=@bid";
 
             SqlDataAdapter da = new SqlDataAdapter(cons, DBHlep.Con());
             da.SelectCommand.Parameters.AddWithValue("@id", id);
-            da.SelectCommand.Parameters.AddWithValue("@bid", bid);
+            da.SelectCommand.Parameters.AddWithValue("@bid", szlc);
             DataSet ds = new DataSet();
             da.Fill(ds);
             DBHlep.con.Close();
             return ds;
         }
 
-        public string getchuangid(string lou)
+        public string getlouid(string lou)
         {
             string cons = "select id from Buildings where lymc=@lou";
             SqlCommand cm = new SqlCommand(cons, DBHlep.Con());
