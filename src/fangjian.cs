@@ -12,8 +12,8 @@ namespace 养老管理系统
         /// The status colours of the currently highlighted bed cell, kept so the highlight can be
         /// undone.
         /// </summary>
-        Color c1;
-        Color c2;
+        Color oldBackColor;
+        Color oldForeColor;
         public fangjian()
         {
             InitializeComponent();
@@ -66,10 +66,8 @@ namespace 养老管理系统
                     // zero floors.
                     if (treeView1.SelectedNode.Parent == null)
                     {
-                        // On a building node the Tag holds the building id, even though the
-                        // variable is named lcid.
-                        string lcid = treeView1.SelectedNode.Tag.ToString();
-                        DataSet ds = new chuang().getchuangwei(lcid);
+                        string louid = treeView1.SelectedNode.Tag.ToString();
+                        DataSet ds = new chuang().getchuangwei(louid);
                         if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
                         {
                             foreach (DataRow row in ds.Tables[0].Rows)
@@ -83,7 +81,7 @@ namespace 养老管理系统
                                 // after the five fixed columns. Only six bed headers exist, so a
                                 // seventh bed would have no visible column. A status not matched
                                 // below adds no cell, which shifts the later beds left.
-                                DataSet ds1 = new chuang().getchuangzhuangtai(row["szlc"].ToString(), lcid, row["fjbh"].ToString());
+                                DataSet ds1 = new chuang().getchuangzhuangtai(row["szlc"].ToString(), louid, row["fjbh"].ToString());
                                 foreach (DataRow row1 in ds1.Tables[0].Rows)
                                 {
                                     if (row1["dqzt"].ToString() == "预约")
@@ -274,12 +272,12 @@ namespace 养老管理系统
             if (listitem != null)
             {
                 // Restore the previously highlighted bed cell before reading the new one. If this
-                // ran after the capture at the end, c1 and c2 would hold the black highlight
-                // colours and the old cell would stay black.
+                // ran after the capture at the end, oldBackColor and oldForeColor would hold the
+                // black highlight colours and the old cell would stay black.
                 if (selectedLVSI != null)
                 {
-                    selectedLVSI.BackColor = c1;
-                    selectedLVSI.ForeColor = c2;
+                    selectedLVSI.BackColor = oldBackColor;
+                    selectedLVSI.ForeColor = oldForeColor;
                 }
                 ListViewItem.ListViewSubItem subItem = listitem.GetSubItemAt(e.X, e.Y);
                 if (subItem != null)
@@ -337,12 +335,10 @@ namespace 养老管理系统
                             DataSet ds = new chuang().getgaffers(subItem.Tag.ToString());
                             string xm = ds.Tables[0].Rows[0]["xm"].ToString();
                             string xb = ds.Tables[0].Rows[0]["xb"].ToString();
-                            // Despite the name nl, this is the birth date shown as a short date,
-                            // not an age.
-                            string nl = Convert.ToDateTime(ds.Tables[0].Rows[0]["sr"].ToString()).ToShortDateString();
+                            string sr = Convert.ToDateTime(ds.Tables[0].Rows[0]["sr"].ToString()).ToShortDateString();
                             string mz = new jiedai().getshuju(ds.Tables[0].Rows[0]["mz"].ToString());
                             string cw = new jiedai().getshuju(ds.Tables[0].Rows[0]["zw"].ToString());
-                            string str = xm + "," + xb + "," + nl + "," + mz + "," + cw;
+                            string str = xm + "," + xb + "," + sr + "," + mz + "," + cw;
                             MessageBox.Show(str);
                         }
                         // A reserved bed can be taken only after the user confirms. Its
@@ -352,12 +348,11 @@ namespace 养老管理系统
                         {
                             DataSet ds = new chuang().getgaffer(subItem.Tag.ToString());
                             string xm = ds.Tables[0].Rows[0]["lrxm"].ToString();
-                            string nl = Convert.ToDateTime(ds.Tables[0].Rows[0]["jdsj"].ToString()).ToShortDateString();
+                            string jdsj = Convert.ToDateTime(ds.Tables[0].Rows[0]["jdsj"].ToString()).ToShortDateString();
 
-                            // This is the id of the row returned by getgaffer, not the bed id kept
-                            // in the Tag.
-                            string str2 = ds.Tables[0].Rows[0]["id"].ToString();
-                            string str = "床位已被老人'" + xm + "'与" + nl + "预定，是否撤销？";
+                            // The enquiry's id, not the bed id kept in the Tag.
+                            string zxid = ds.Tables[0].Rows[0]["id"].ToString();
+                            string str = "床位已被老人'" + xm + "'与" + jdsj + "预定，是否撤销？";
 
                             if (MessageBox.Show(str, "提示", MessageBoxButtons.YesNo) == DialogResult.Yes)
                             {
@@ -369,7 +364,7 @@ namespace 养老管理系统
                                     jd.textBox3.Text = listitem.Tag.ToString();
                                     jd.textBox4.Text = subItem.Name;
                                     jd.textBox4.Tag = subItem.Tag;
-                                    jd.cwid = str2;
+                                    jd.cwid = zxid;
                                     this.Close();
                                 }
                                 if (this.Owner.Text == "老人信息")
@@ -378,7 +373,7 @@ namespace 养老管理系统
                                     gf.textBox25.Text = listitem.Tag.ToString();
                                     gf.textBox26.Text = subItem.Name;
                                     gf.textBox26.Tag = subItem.Tag;
-                                    gf.cwid = str2;
+                                    gf.cwid = zxid;
                                     DataSet ds1 = new chuang().getquanb(subItem.Tag.ToString());
                                     gf.textBox24.Text = ds1.Tables[0].Rows[0]["szlc"].ToString();
                                     gf.textBox23.Text = ds1.Tables[0].Rows[0]["lymc"].ToString();
@@ -402,10 +397,10 @@ namespace 养老管理系统
                             DataSet ds = new chuang().getgaffers(subItem.Tag.ToString());
                             string xm = ds.Tables[0].Rows[0]["xm"].ToString();
                             string xb = ds.Tables[0].Rows[0]["xb"].ToString();
-                            string nl = Convert.ToDateTime(ds.Tables[0].Rows[0]["sr"].ToString()).ToShortDateString();
+                            string sr = Convert.ToDateTime(ds.Tables[0].Rows[0]["sr"].ToString()).ToShortDateString();
                             string mz = new jiedai().getshuju(ds.Tables[0].Rows[0]["mz"].ToString());
                             string cw = new jiedai().getshuju(ds.Tables[0].Rows[0]["zw"].ToString());
-                            string str = xm + "," + xb + "," + nl + "," + mz + "," + cw;
+                            string str = xm + "," + xb + "," + sr + "," + mz + "," + cw;
                             MessageBox.Show(str);
                         }
                         if (subItem.Text == "入住")
@@ -413,10 +408,10 @@ namespace 养老管理系统
                             DataSet ds = new chuang().getgaffers(subItem.Tag.ToString());
                             string xm = ds.Tables[0].Rows[0]["xm"].ToString();
                             string xb = ds.Tables[0].Rows[0]["xb"].ToString();
-                            string nl = Convert.ToDateTime(ds.Tables[0].Rows[0]["sr"].ToString()).ToShortDateString();
+                            string sr = Convert.ToDateTime(ds.Tables[0].Rows[0]["sr"].ToString()).ToShortDateString();
                             string mz = new jiedai().getshuju(ds.Tables[0].Rows[0]["mz"].ToString());
                             string cw = new jiedai().getshuju(ds.Tables[0].Rows[0]["zw"].ToString());
-                            string str = xm + "," + xb + "," + nl + "," + mz + "," + cw;
+                            string str = xm + "," + xb + "," + sr + "," + mz + "," + cw;
                             MessageBox.Show(str);
                         }
                     }
@@ -427,8 +422,8 @@ namespace 养老管理系统
                     // Save the cell's own status colours before painting it black, so the next
                     // click can put them back. This runs for any cell clicked, including the fixed
                     // room columns.
-                    c1 = subItem.BackColor;
-                    c2 = subItem.ForeColor;
+                    oldBackColor = subItem.BackColor;
+                    oldForeColor = subItem.ForeColor;
                     subItem.BackColor = Color.Black;
                     subItem.ForeColor = Color.White;
                     selectedLVSI = subItem;
