@@ -405,9 +405,7 @@ namespace 养老管理系统.DAL
         }
         public DataSet getxiaofeijilu()
         {
-            // Format with no arguments returns the text unchanged. A literal brace added here
-            // would make it throw FormatException.
-            string cons = string.Format("select x.id,x.gid,g.xm,x.htbh ,xf.xmmc ,x.dw,x.sl ,x.dj,x.je ,x.czy,x.lrrq,x.bz  from xiaofeijilu as x join gaffers as g on x.gid=g.id join xiaofeixiangmu as xf on x.sid =xf.id ");
+            string cons = "select x.id,x.gid,g.xm,x.htbh ,xf.xmmc ,x.dw,x.sl ,x.dj,x.je ,x.czy,x.lrrq,x.bz  from xiaofeijilu as x join gaffers as g on x.gid=g.id join xiaofeixiangmu as xf on x.sid =xf.id ";
             SqlDataAdapter da = new SqlDataAdapter(cons, DBHlep.Con());
             DataSet ds = new DataSet();
             da.Fill(ds);
@@ -447,7 +445,7 @@ namespace 养老管理系统.DAL
         public DataSet getxiaofeixiangm()//获取消费项目管理中的护理项目
         {
             // Relies on the fixed xmlb id; getxiaofeixiangm2 differs only in that value.
-            string cons = string.Format("select * from xiaofeixiangmu as xf join [data-nr] as d on xf .xmlb =d.id where xmlb =69");
+            string cons = "select * from xiaofeixiangmu as xf join [data-nr] as d on xf .xmlb =d.id where xmlb =69";
             SqlDataAdapter da = new SqlDataAdapter(cons, DBHlep.Con());
             DataSet ds = new DataSet();
             da.Fill(ds);
@@ -456,7 +454,7 @@ namespace 养老管理系统.DAL
         }
         public DataSet getxiaofeixiangm2()//获取消费项目管理中的消费项目
         {
-            string cons = string.Format("select * from xiaofeixiangmu as xf join [data-nr] as d on xf .xmlb =d.id where xmlb =70");
+            string cons = "select * from xiaofeixiangmu as xf join [data-nr] as d on xf .xmlb =d.id where xmlb =70";
             SqlDataAdapter da = new SqlDataAdapter(cons, DBHlep.Con());
             DataSet ds = new DataSet();
             da.Fill(ds);
