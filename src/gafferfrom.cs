@@ -295,17 +295,10 @@ namespace 养老管理系统
                     item.SubItems.Add(r["czy"].ToString());
                     listView1.Items.Add(item);
                 }
-                // Stripes alternate rows. Half of an odd index has a fractional part, so only odd
-                // rows turn light cyan. For example, jh = 3 gives "1.5", which is coloured, and jh
-                // = 4 gives "2", which is left plain.
+                // Stripes alternate rows: the odd rows turn light cyan.
                 for (int jh = 0; jh < listView1.Items.Count; jh++)
                 {
-                    double a = double.Parse(jh.ToString());
-                    double b = a / 2;
-                    // InvariantCulture makes the decimal separator always '.', so the IndexOf('.')
-                    // test also works under cultures that write 1,5.
-                    string c = b.ToString(System.Globalization.CultureInfo.InvariantCulture);
-                    if (c.IndexOf('.') > 0)
+                    if (jh % 2 == 1)
                     {
                         listView1.Items[jh].BackColor = Color.LightCyan;
                     }
